@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Configuration;
+using MySql.Data.MySqlClient;
+using System.Windows.Controls;
+using TreeViewDetailed.Model;
+
+namespace TreeViewDetailed.ViewModel
+{
+    public class TreeViewDetailedViewModel
+    {
+        public List<CategoriesListModel> CategoriesList { get; set; }
+
+
+        /// <summary>
+        /// Read once per instance from the "JoomlaCon" connection string in configuration.
+        /// </summary>
+        string JoomlaConStr = ConfigurationManager.ConnectionStrings["JoomlaCon"].ConnectionString;
+
+        public TreeViewDetailedViewModel()
+        {
+            MySqlConnection connection = new MySqlConnection(JoomlaConStr);
+            String SqlSelectStr = "";
+            SqlSelectStr += "select * from jos_categories where level = 0 order by id ";
+            MySqlCommand command = new MySqlCommand(SqlSelectStr, connection);
+            // The connection and reader are opened here and not closed in this constructor.
+            connection.Open();
+            MySqlDataReader dataReader = command.ExecuteReader();
+
+            CategoriesList = new List<CategoriesListModel>();
+            int i = 0;
+            // Rows arrive in ascending id order, so the list keeps that order; no rows leaves it
+            // empty.
+            while (dataReader.Read())
+            {
+                i++;
+                // An id value that int.Parse cannot read throws.
+                CategoriesList.Add(new CategoriesListModel { Name = dataReader["title"].ToString(), Id = int.Parse(dataReader["id"].ToString()) });
+            }
+        }
+
+    }
+}
