@@ -13,8 +13,9 @@ namespace TreeViewDetailed.View
     {
         public MainWindow()
         {
-            // Loads the window's XAML; the view model is not created or bound here.
+            // Loads the window's XAML, then binds it to the view model that reads the categories.
             InitializeComponent();
+            DataContext = new TreeViewDetailedViewModel();
         }
     }
 }
