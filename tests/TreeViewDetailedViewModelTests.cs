@@ -9,13 +9,22 @@ namespace TreeViewDetailed.Tests
     public class TreeViewDetailedViewModelTests
     {
         /// <summary>
+        /// An open connection to the test database, from the pool that the view model uses too.
+        /// </summary>
+        static MySqlConnection Open()
+        {
+            var connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["JoomlaCon"].ConnectionString);
+            connection.Open();
+            return connection;
+        }
+
+        /// <summary>
         /// Makes jos_categories in the test database anew with these rows, in this order.
         /// </summary>
         static void Seed(params (int id, string title, int level)[] rows)
         {
-            using (var connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["JoomlaCon"].ConnectionString))
+            using (var connection = Open())
             {
-                connection.Open();
                 new MySqlCommand("drop table if exists jos_categories; create table jos_categories (id int, title varchar(100), level int)", connection).ExecuteNonQuery();
                 foreach (var row in rows)
                 {
@@ -41,6 +50,17 @@ namespace TreeViewDetailed.Tests
         {
             Seed((3, "Sport", 1));
             Assert.Empty(new TreeViewDetailedViewModel().CategoriesList);
+        }
+
+        [Fact]
+        public void ReadingTheCategoriesGivesItsConnectionBack()
+        {
+            Seed((2, "About", 0));
+            // The pool hands the next connection the same server thread only once the view model has given its own back.
+            int PooledServerThread() { using (var connection = Open()) return connection.ServerThread; }
+            var before = PooledServerThread();
+            new TreeViewDetailedViewModel();
+            Assert.Equal(before, PooledServerThread());
         }
     }
 }

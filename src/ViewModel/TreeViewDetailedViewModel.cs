@@ -20,13 +20,13 @@ namespace TreeViewDetailed.ViewModel
 
         public TreeViewDetailedViewModel()
         {
-            MySqlConnection connection = new MySqlConnection(JoomlaConStr);
+            using MySqlConnection connection = new MySqlConnection(JoomlaConStr);
             String SqlSelectStr = "";
             SqlSelectStr += "select * from jos_categories where level = 0 order by id ";
-            MySqlCommand command = new MySqlCommand(SqlSelectStr, connection);
-            // The connection and reader are opened here and not closed in this constructor.
+            using MySqlCommand command = new MySqlCommand(SqlSelectStr, connection);
+            // The connection, command and reader are disposed when this constructor ends, even when reading a row throws.
             connection.Open();
-            MySqlDataReader dataReader = command.ExecuteReader();
+            using MySqlDataReader dataReader = command.ExecuteReader();
 
             CategoriesList = new List<CategoriesListModel>();
             int i = 0;
