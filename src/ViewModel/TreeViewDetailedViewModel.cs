@@ -29,12 +29,10 @@ namespace TreeViewDetailed.ViewModel
             using MySqlDataReader dataReader = command.ExecuteReader();
 
             CategoriesList = new List<CategoriesListModel>();
-            int i = 0;
             // Rows arrive in ascending id order, so the list keeps that order; no rows leaves it
             // empty.
             while (dataReader.Read())
             {
-                i++;
                 // An id value that int.Parse cannot read throws.
                 CategoriesList.Add(new CategoriesListModel { Name = dataReader["title"].ToString(), Id = int.Parse(dataReader["id"].ToString()) });
             }
