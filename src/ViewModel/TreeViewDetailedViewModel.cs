@@ -21,8 +21,7 @@ namespace TreeViewDetailed.ViewModel
         public TreeViewDetailedViewModel()
         {
             using MySqlConnection connection = new MySqlConnection(JoomlaConStr);
-            String SqlSelectStr = "";
-            SqlSelectStr += "select * from jos_categories where level = 0 order by id ";
+            String SqlSelectStr = "select * from jos_categories where level = 0 order by id ";
             using MySqlCommand command = new MySqlCommand(SqlSelectStr, connection);
             // The connection, command and reader are disposed when this constructor ends, even when reading a row throws.
             connection.Open();
